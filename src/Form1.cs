@@ -27,6 +27,11 @@ namespace InitializeLab
 		    InitializeComponent();
         }
 
+        static void Main()
+        {
+            Application.Run(new Form1());
+        }
+
         // menu click event handler to exit the program
         private void menuExit_Click(object sender, System.EventArgs e)
         {
