@@ -115,7 +115,7 @@ namespace InitializeLab
             string[] pictureFiles = { "beautiful.jpg", "chimney.jpg", "cutie.jpg", "eek.jpg", "falls.jpg", "mill.jpg", "oldnew.jpg", "portrait.jpg", "river.jpg", "town.jpg", "tree.jpg", "weathervane.jpg" };
 
             // Find out where we are
-            string curDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string curDir = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 
             // Make sure the appropriate place on the device exists
             if (!Directory.Exists("\\Images"))

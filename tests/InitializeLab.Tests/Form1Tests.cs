@@ -9,6 +9,8 @@ namespace InitializeLab.Tests
     // One class, so that the tests, which share Contacts.txt and \Images, run one after another.
     public class Form1Tests
     {
+        static readonly string[] Pictures = { "beautiful.jpg", "chimney.jpg", "cutie.jpg", "eek.jpg", "falls.jpg", "mill.jpg", "oldnew.jpg", "portrait.jpg", "river.jpg", "town.jpg", "tree.jpg", "weathervane.jpg" };
+
         // Runs Form1 as Main does. Once the window is shown, clicks Start when asked, notes the title,
         // the status and the menu, then clicks Exit; Application.Run returns only when the window has closed.
         static string[] Run(bool clickStart)
@@ -44,6 +46,36 @@ namespace InitializeLab.Tests
         public void WindowOpensWithStatusAndMenuAndExitClosesIt()
         {
             Assert.Equal(new[] { "Initialize Lab", "Select Start to Begin", "Start", "Exit" }, Run(false));
+        }
+
+        [Fact]
+        public void StartAddsTheTwelveContactsInOrder()
+        {
+            int before = File.Exists("Contacts.txt") ? File.ReadAllLines("Contacts.txt").Length : 0;
+
+            Assert.Equal("Initialization Complete", Run(true)[1]);
+
+            string[] added = File.ReadAllLines("Contacts.txt").Skip(before).ToArray();
+            Assert.Equal(new[] { "Alex", "Bea", "Cole", "Dana", "Eli", "Fay", "Gus", "Hal", "Ivy", "Jon", "Kim", "Lou" },
+                added.Select(line => line.Split('\t')[0]));
+            Assert.All(added, line => Assert.Equal(6, line.Split('\t').Length));
+            Assert.Equal("Lou\tMockridge\t603.555.7619\t603.555.2864\tlmockridge@mail.example\tLikes natural settings", added[11]);
+        }
+
+        [Fact]
+        public void StartCopiesThePicturesAndLeavesOnesAlreadyThere()
+        {
+            Directory.CreateDirectory("\\Images");
+            foreach (string picture in Pictures)
+                File.Delete(Path.Combine("\\Images", picture));
+            File.WriteAllText(Path.Combine("\\Images", "tree.jpg"), "already here");
+
+            Assert.Equal("Initialization Complete", Run(true)[1]);
+
+            Assert.Equal("already here", File.ReadAllText(Path.Combine("\\Images", "tree.jpg")));
+            foreach (string picture in Pictures.Where(picture => picture != "tree.jpg"))
+                Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, picture)),
+                    File.ReadAllBytes(Path.Combine("\\Images", picture)));
         }
     }
 }
