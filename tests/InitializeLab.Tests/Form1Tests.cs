@@ -12,7 +12,8 @@ namespace InitializeLab.Tests
         static readonly string[] Pictures = { "beautiful.jpg", "chimney.jpg", "cutie.jpg", "eek.jpg", "falls.jpg", "mill.jpg", "oldnew.jpg", "portrait.jpg", "river.jpg", "town.jpg", "tree.jpg", "weathervane.jpg" };
 
         // Runs Form1 as Main does. Once the window is shown, clicks Start when asked, notes the title,
-        // the status and the menu, then clicks Exit; Application.Run returns only when the window has closed.
+        // the status and the menu, then clicks Exit and notes whether that closed the window; Close after it
+        // only ends Application.Run when Exit did not, so that a broken Exit fails instead of hanging.
         static string[] Run(bool clickStart)
         {
             var form = new Form1();
