@@ -97,6 +97,7 @@ namespace InitializeLab
                     newContact.Email1Address = contactRow.Email1Address;
                     newContact.Body = contactRow.Body;
                     outlookSession.Contacts.Items.Add(newContact);
+                    newContact.Dispose();
                 }
             }
         }

@@ -28,7 +28,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         }
     }
 
-    public class Contact
+    public class Contact : IDisposable
     {
         public string FirstName { get; set; }
         public string LastName { get; set; }
@@ -36,5 +36,9 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         public string MobileTelephoneNumber { get; set; }
         public string Email1Address { get; set; }
         public string Body { get; set; }
+
+        public void Dispose()
+        {
+        }
     }
 }
